@@ -87,6 +87,13 @@ namespace BradeVel.BaseClasses.EditDriver
         uint    DeviceMapToDeviceItem(ushort Model, byte[] DeviceItemType, uint Column, uint Row, out byte[] DeviceItem, byte AccessSize);
         uint    DeviceItemToDeviceMap(ushort Model, byte[] DeviceItem, out uint Column, out uint Row, byte AccessSize);
 
+        ///////////////////////////////////////////////////////
+        // 拡張ファイル (タグファイル) 取得・設定            //
+        ///////////////////////////////////////////////////////
+
+        uint GetExtFileData(ushort usModel, ref ulong ulSize, ref byte[] byData);
+        uint SetExtFileData(ushort usModel, ref ulong ulSize, byte[] byData);
+
         uint InQuiry(string Key);
     }
 }

@@ -39,6 +39,18 @@ namespace BradeVel.BaseClasses.EditDriver
 		private bool m_bMoving = false;
 
 		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		public IPControl()
+		{
+			// この呼び出しはデザイナで必要です。
+			InitializeComponent();
+
+			// リサイズで戻す大きさを記録
+			m_Size = Size;
+		}
+
+		/// <summary>
 		/// 後始末
 		/// </summary>
 		/// <param name="disposing">破棄するか</param>
