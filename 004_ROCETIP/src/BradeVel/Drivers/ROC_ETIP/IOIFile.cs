@@ -385,9 +385,7 @@ namespace BradeVel.Drivers.ROC_ETIP
             ulDim0 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 8);
             ulDim1 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 12);
             ulDim2 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 16);
-            // Only two bytes of the four-byte pointer field are read, so pointers above 65535
-            // cannot be represented on read.
-            ulTagOffset = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + IOI_ENTRY_TAG_POINTER_OFFSET);
+            ulTagOffset = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + IOI_ENTRY_TAG_POINTER_OFFSET);
 
             // The name is read as single bytes, one character per byte, so the pool end is checked
             // as pool start + pointer + length.
@@ -426,9 +424,7 @@ namespace BradeVel.Drivers.ROC_ETIP
             char c;
             int dataTypeOffset = IOI_DATA_TYPE_BASE + (DataTypeIndex * IOI_DATA_TYPE_SIZE) + IOI_DATA_TYPE_NAME_OFFSET;
 
-            // The loop is bounded by the 44-byte type record size rather than the 40-byte name
-            // limit, so it stops at the first zero byte or at the end of the buffer.
-            for (int i = 0; i < IOI_DATA_TYPE_SIZE; i++)
+            for (int i = 0; i < IOI_DATA_TYPE_NAME_MAX; i++)
             {
                 if (dataTypeOffset + i >= m_IOIData.Length)
                     break;
