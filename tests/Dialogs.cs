@@ -45,3 +45,16 @@ static class Dialogs
         }
     }
 }
+
+static class Pages
+{
+    public static T Get<T>(this BradeVel.BaseClasses.EditDriver.DriverControl page, string name) where T : Control
+    {
+        return (T)page.ControlGet(name);
+    }
+
+    public static bool Checked(this BradeVel.BaseClasses.EditDriver.DriverControl page, string name)
+    {
+        return page.Get<RadioButton>(name).Checked;
+    }
+}
