@@ -53,6 +53,12 @@ static class Pages
         return (T)page.ControlGet(name);
     }
 
+    /// <summary>Text typed into a spin's edit box.</summary>
+    public static void Type(this NumericUpDown spin, string text)
+    {
+        spin.Controls.OfType<TextBox>().Single().Text = text;
+    }
+
     public static bool Checked(this BradeVel.BaseClasses.EditDriver.DriverControl page, string name)
     {
         return page.Get<RadioButton>(name).Checked;

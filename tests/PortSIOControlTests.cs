@@ -112,7 +112,7 @@ public class PortSIOControlTests
         {
             var timeout = page.Get<NumericUpDown>("udTimeout");
             timeout.Focus();
-            timeout.Text = "200";
+            timeout.Type("200");
             var said = Dialogs.Answer(() => { page.Get<NumericUpDown>("udRetry").Focus(); Application.DoEvents(); });
             Assert.Equal(new[] { "Input error: The value is out of range.\nEnter a value in the range 1 - 127." }, said);
             Assert.Equal("5", timeout.Text);

@@ -114,12 +114,12 @@ namespace BradeVel.BaseClasses.EditDriver
             if (bSave)
             {
                 m_api[key] = ctrl.Text;
-                return;
             }
-
-            object val = m_api[key];
-            if (val == null) return;
-            ctrl.Text = val.ToString();
+            else
+            {
+                if (m_api[key] == null) return;
+                ctrl.Text = m_api[key].ToString();
+            }
 
             // スピンの値をテキストに合わせる
             decimal dec;
