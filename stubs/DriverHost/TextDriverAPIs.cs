@@ -12,7 +12,6 @@ namespace DriverHost
     /// <summary>
     /// Driver API over lines of plain text, fields split by tabs:
     /// "key TAB value" is a setting, "group TAB key TAB default" is a default of a group.
-    /// Blank lines and lines starting with '#' are skipped.
     /// </summary>
     public class TextDriverAPIs : IDriverAPIs
     {
@@ -28,7 +27,7 @@ namespace DriverHost
         {
             foreach (string line in lines)
             {
-                if (line.Trim().Length == 0 || line.StartsWith("#")) continue;
+                if (line.Length == 0) continue;
                 string[] f = line.Split('\t');
                 if (f.Length == 2) this[f[0]] = f[1];
                 else if (f.Length == 3) m_DefaultLines.Add(f);
