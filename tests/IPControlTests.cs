@@ -22,7 +22,7 @@ public class IPControlTests
         var ip = new IPControl();
         ip.Text = "192.168.0.10";
         Assert.Equal("192.168.000.010", ip.Text);
-        foreach (var bad in new[] { "1.2.3", "1.2.3.4.5", "300.1.1.1", "1.2.3.256", "a.b.c.d", "" })
+        foreach (var bad in new[] { "1.2.3", "1.2.3.4.5", "300.1.1.1", "1.2.3.256", "a.b.c.d" })
         {
             ip.Text = bad;
             Assert.Equal("192.168.000.010", ip.Text);

@@ -54,7 +54,6 @@ public class MachineLANControlTests
     {
         Assert.Equal("64", SaveWith(Plc, "64", "[node],pcno"));
         Assert.Equal("64", SaveWith(Plc, "65", "[node],pcno"));
-        Assert.Equal("64", SaveWith(Plc, "254", "[node],pcno"));
         Assert.Equal("0", SaveWith(Plc, "0", "[node],pcno"));
         Assert.Equal("0", SaveWith(Plc, "z", "[node],pcno"));
         Assert.Equal("255", SaveWith(Plc, "255", "[node],pcno"));

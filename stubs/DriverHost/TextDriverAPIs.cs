@@ -11,13 +11,15 @@ namespace DriverHost
 {
     /// <summary>
     /// Driver API over lines of plain text, fields split by tabs:
-    /// "key TAB value" is a setting, "group TAB key TAB default" is a default of a group.
+    /// "key TAB value" is a setting, "group TAB key TAB default" is a default of a group; lines
+    /// starting with '#' are comments, written back at the top.
     /// </summary>
     public class TextDriverAPIs : IDriverAPIs
     {
         public const uint ERR_NOT_SUPPORTED = 1;
         public const uint ERR_NOT_FOUND = 2;
 
+        private readonly List<string> m_Comments = new List<string>();
         private readonly List<string> m_Keys = new List<string>();
         private readonly Dictionary<string, string> m_Values = new Dictionary<string, string>();
         private readonly List<string[]> m_DefaultLines = new List<string[]>();
@@ -27,9 +29,10 @@ namespace DriverHost
         {
             foreach (string line in lines)
             {
-                if (line.Length == 0) continue;
                 string[] f = line.Split('\t');
-                if (f.Length == 2) this[f[0]] = f[1];
+                if (line.Length == 0) continue;
+                if (line.StartsWith("#")) m_Comments.Add(line);
+                else if (f.Length == 2) this[f[0]] = f[1];
                 else if (f.Length == 3) m_DefaultLines.Add(f);
                 else throw new FormatException("Not a setting or a default: " + line);
             }
@@ -42,6 +45,7 @@ namespace DriverHost
 
         public IEnumerable<string> Lines()
         {
+            foreach (string line in m_Comments) yield return line;
             foreach (string key in m_Keys) yield return key + "\t" + m_Values[key];
             foreach (string[] f in m_DefaultLines) yield return string.Join("\t", f);
         }
