@@ -179,10 +179,9 @@ namespace BradeVel.BaseClasses.EditDriver
             uint ret = m_api.EnumPropertyCount(Group, out count);
             for (uint i = 0; ret == 0 && i < count; i++)
             {
-                string key, val;
+                string key, val = null;
                 ret = m_api.EnumProperty(Group, i, out key);
                 if (ret == 0) ret = m_api.GetDefaultProperty(key, out val);
-                else val = null;
                 if (ret == 0) m_api[key] = val;
             }
             if (ret != 0) return ret;
