@@ -59,6 +59,15 @@ public class PortSIOControlTests
         page = Open(api);
         Assert.False(page.Get<RadioButton>("rdFlowEr").Enabled);
         Assert.Equal("1", api["[sio],flow"]);
+
+        api = Api("@bool@enablers422dtr\tFALSE", "[sio],siotype\t1", "[sio],flow\t4");
+        page = Open(api);
+        Assert.True(page.Get<RadioButton>("rdFlowEr").Enabled);
+        Assert.True(page.Checked("rdFlowEr"));
+        page.UpdateData(true);
+        Assert.Equal("4", api["[sio],flow"]);
+        page.Get<RadioButton>("rdRS422_4").Checked = true;
+        Assert.False(page.Get<RadioButton>("rdFlowEr").Enabled);
     }
 
     [Fact]

@@ -1231,9 +1231,10 @@ namespace BradeVel.BaseClasses.EditDriver
 		/// </summary>
 		public override void ControlInitialize()
 		{
-			// The first call snapshots which flow buttons the designer left enabled, so bNone, bEr
-			// and bXOnOff set before this call are overwritten; ChangeSioType later restores
-			// rdFlowEr.Enabled from bEr, never past that first state.
+			// The first call, made when the driver API is set and before its flags are applied,
+			// snapshots which flow buttons the designer or a derived page's constructor left
+			// enabled, so bNone, bEr and bXOnOff set before this call are overwritten;
+			// ChangeSioType later restores rdFlowEr.Enabled from bEr, never past that first state.
 			if (bFirstCallOfControlInitialize)
 			{ // 初回のコールのとき
 				bNone = rdFlowNone.Enabled;
@@ -1294,7 +1295,7 @@ namespace BradeVel.BaseClasses.EditDriver
         public override void EventSetDriverAPI() 
         {
 			// ポート設定の整合性をとります
-			InitializePortSetting();	
+			ControlInitialize();	
 		}
 
 		/// <summary>
