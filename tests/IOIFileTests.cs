@@ -93,7 +93,7 @@ public class IOIFileTests
         Assert.Equal(new uint[] { 4, 2, 0 }, new[] { motor.m_stSubItems[0].m_ulDimension0, motor.m_stSubItems[0].m_ulDimension1, motor.m_stSubItems[0].m_ulDimension2 });
         Assert.Equal(2 + 9, motor.m_usTotalNoOfSubItems);
 
-        foreach (var bad in new[] { new[] { "S", "x" }, new[] { "S", "a-b", "INT" }, new[] { "S", "x", "FOO" } })
+        foreach (var bad in new[] { new[] { "S", "x" }, new[] { "S", "a-b", "INT" }, new[] { "S", "x", "FOO" }, new[] { "S", "x", "SINT[x]" } })
         {
             var said = Dialogs.Answer(() => Assert.False(ioi.AddDataType(bad, out modified, out index)));
             Assert.Single(said);
@@ -107,6 +107,21 @@ public class IOIFileTests
         Assert.Equal(9, index);
         Assert.Equal(10, ioi.m_DataTypeCount);
         Assert.Equal("x", ioi.m_stDataTypeList[9].m_stSubItems.Single().m_strName);
+
+        Assert.True(ioi.AddDataType(new[] { "AXIS", "m", "MOTOR" }, out modified, out index));
+        Assert.Equal("AXIS", TypeName(ioi, 10));
+        foreach (var holdsItself in new[] { new[] { "MOTOR", "me", "MOTOR" }, new[] { "MOTOR", "a", "AXIS" } })
+        {
+            var said = Dialogs.Answer(() => Assert.False(ioi.AddDataType(holdsItself, out modified, out index)), DialogResult.Yes);
+            Assert.Equal(2, said.Count);
+            Assert.StartsWith("Structure error", said[1]);
+        }
+
+        // A type that holds a redefined one grows with it, so its members still fit when expanded and saved.
+        Assert.Single(Dialogs.Answer(() => Assert.True(ioi.AddDataType(new[] { "MOTOR", "x", "INT", "t", "TIMER" }, out modified, out index)), DialogResult.Yes));
+        Assert.Equal(1 + 2 + 9, ioi.GetSubItemEntryList(new IOIEntry { m_usDataType = 10 }).Length);
+        ioi.SaveIOIFile(new IOIEntry[0]);
+        Load("No tags");
     }
 
     [Fact]

@@ -421,18 +421,8 @@ namespace BradeVel.Drivers.ROC_ETIP
             if (DataTypeIndex < 0 || DataTypeIndex >= m_DataTypeCount)
                 return false;
 
-            char c;
-            int dataTypeOffset = IOI_DATA_TYPE_BASE + (DataTypeIndex * IOI_DATA_TYPE_SIZE) + IOI_DATA_TYPE_NAME_OFFSET;
-
-            for (int i = 0; i < IOI_DATA_TYPE_NAME_MAX; i++)
-            {
-                if (dataTypeOffset + i >= m_IOIData.Length)
-                    break;
-                c = (char)m_IOIData[dataTypeOffset + i];
-                if (c == 0)
-                    break;
-                strDataType += c;
-            }
+            // The name comes from the type list, which also holds the types added since the load.
+            strDataType = m_stDataTypeList[DataTypeIndex].m_strName;
 
             return true;
         }
@@ -864,10 +854,19 @@ namespace BradeVel.Drivers.ROC_ETIP
                 }
 
 
-                name = SplitDataType(name, out dim0, out dim1, out dim2);                           
-                // Member types must already be known, so a type can't contain itself unless it is
-                // being redefined over its own old name.
-                if (m_TblDataTypes.ContainsKey(name) == false)
+                try
+                {
+                    name = SplitDataType(name, out dim0, out dim1, out dim2);                           
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show(m_rmString.GetString("IOI_MSG_STRUCTURE_FORMAT"), m_rmString.GetString("IOI_TITLE_STRUCTURE_ERROR"));
+                    return false;
+                }
+                // Member types must already be known. A type being redefined may not contain
+                // itself, directly or through another type.
+                if (m_TblDataTypes.ContainsKey(name) == false ||
+                    (Int32)m_TblDataTypes[name] == NewDataTypeIndex || CountDataType((Int32)m_TblDataTypes[name], NewDataTypeIndex) != 0)
                 {
                     MessageBox.Show(m_rmString.GetString("IOI_MSG_STRUCTURE_DATA_TYPE"), m_rmString.GetString("IOI_TITLE_STRUCTURE_ERROR"));
                     return false;
@@ -888,6 +887,15 @@ namespace BradeVel.Drivers.ROC_ETIP
             updatedDataTypeList[NewDataTypeIndex].m_usTotalNoOfSubItems = (UInt16)totalSubItems;
             updatedDataTypeList[NewDataTypeIndex].m_usThisNoOfSubItems = (UInt16)nSubItems;
 
+            // Every type that holds a redefined type, at any depth, changes its total by the
+            // change of that type's total for each time it holds it.
+            for (int i = 0; bDataTypeModified && i < DataTypeCount; i++)
+            {
+                if (i != NewDataTypeIndex)
+                    updatedDataTypeList[i].m_usTotalNoOfSubItems = (UInt16)(updatedDataTypeList[i].m_usTotalNoOfSubItems +
+                        CountDataType(i, NewDataTypeIndex) * (totalSubItems - m_stDataTypeList[NewDataTypeIndex].m_usTotalNoOfSubItems));
+            }
+
             // Replace the current one.
             m_TblDataTypes[strDataType[0]] = NewDataTypeIndex;
             m_stDataTypeList = null;
@@ -899,9 +907,21 @@ namespace BradeVel.Drivers.ROC_ETIP
 
 
         /// <summary>
+        /// How many times the type at target is a member inside the type at index, at any depth.
+        /// </summary>
+        private int CountDataType(int index, int target)
+        {
+            int count = 0;
+            foreach (IOISubItem subItem in m_stDataTypeList[index].m_stSubItems)
+                count += subItem.m_usDataType == target ? 1 : CountDataType(subItem.m_usDataType, target);
+            return count;
+        }
+
+
+        /// <summary>
         /// This strips an array suffix and returns the bare type name, with up to three dimensions.
         /// Missing dimensions stay 0, and a suffix without ']' keeps the dimensions parsed so far.
-        /// Non-numeric dimensions throw.
+        /// Non-numeric dimensions throw, and AddDataType reports them as a format error.
         /// </summary>
         private string SplitDataType(string strDataType, out UInt32 ulDim0, out UInt32 ulDim1, out UInt32 ulDim2)
         {
