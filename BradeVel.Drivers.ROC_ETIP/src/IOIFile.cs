@@ -140,7 +140,7 @@ namespace BradeVel.Drivers.ROC_ETIP
             m_api.GetExtFileData(usModel, ref IOIFileSize, ref m_IOIData);
 
             // Reading the file only if there is some data.
-            if (IOIFileSize <= 72)
+            if (IOIFileSize <= IOI_HEADER_ENTRY_COUNT_OFFSET)
             {
                 MessageBox.Show(m_rmString.GetString("IOI_MSG_NO_IOI_FILE"), m_rmString.GetString("IOI_TITLE_NO_IOI_FILE"));
                 return false;
@@ -378,13 +378,13 @@ namespace BradeVel.Drivers.ROC_ETIP
             if (m_IOIData == null || (long)IOIEntryOffset + IOI_ENTRY_SIZE > m_IOIData.Length)
                 return false;
 
-            usDeviceCode = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset);
-            usLayer = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + 2);
-            usDataType = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + 4);
-            usTagLength = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + 6);
-            ulDim0 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 8);
-            ulDim1 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 12);
-            ulDim2 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + 16);
+            usDeviceCode = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + IOI_ENTRY_DEVICE_CODE_OFFSET);
+            usLayer = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + IOI_ENTRY_LAYER_OFFSET);
+            usDataType = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + IOI_ENTRY_DATA_TYPE_OFFSET);
+            usTagLength = BitConverter.ToUInt16(m_IOIData, IOIEntryOffset + IOI_ENTRY_TAG_LENGTH_OFFSET);
+            ulDim0 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + IOI_ENTRY_DIM0_OFFSET);
+            ulDim1 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + IOI_ENTRY_DIM1_OFFSET);
+            ulDim2 = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + IOI_ENTRY_DIM2_OFFSET);
             ulTagOffset = BitConverter.ToUInt32(m_IOIData, IOIEntryOffset + IOI_ENTRY_TAG_POINTER_OFFSET);
 
             // The name is read as single bytes, one character per byte, so the pool end is checked
@@ -479,9 +479,9 @@ namespace BradeVel.Drivers.ROC_ETIP
                 BitConverter.GetBytes(ch).CopyTo(byFileData, IOI_HEADER_BASE + IOI_HEADER_NAME_OFFSET + count * 2);
             }
 
-            // The size field excludes the first 72 bytes, so an 80-byte header with no types and
-            // no entries would store 8.
-            BitConverter.GetBytes(ulIOIFileSize - 72).CopyTo(byFileData, IOI_HEADER_SIZE_OFFSET);
+            // The size field counts from the entry count at offset 72, so an 80-byte header with
+            // no types and no entries would store 8.
+            BitConverter.GetBytes(ulIOIFileSize - IOI_HEADER_ENTRY_COUNT_OFFSET).CopyTo(byFileData, IOI_HEADER_SIZE_OFFSET);
             BitConverter.GetBytes(usInitIOIEntryCount).CopyTo(byFileData, IOI_HEADER_ENTRY_COUNT_OFFSET);           
             BitConverter.GetBytes(usInitDataTypeCount).CopyTo(byFileData, IOI_HEADER_DATA_COUNT_OFFSET);
             BitConverter.GetBytes(ulIOIDataTypeSize).CopyTo(byFileData, IOI_HEADER_DATA_SIZE_OFFSET);
@@ -503,10 +503,10 @@ namespace BradeVel.Drivers.ROC_ETIP
                 // earlier in the table than any type that uses it.
                 m_strDataTypeList[i] = m_strStandardDataTypes[i][0];
                 m_TblDataTypes[m_strStandardDataTypes[i][0]] = i;
-                sFileName = m_strStandardDataTypes[i][0].ToCharArray();
+                char[] sDataTypeName = m_strStandardDataTypes[i][0].ToCharArray();
 
-                for (int j = 0; j < sFileName.Length; j++)
-                    byFileData[dataTypeOffset + IOI_DATA_TYPE_NAME_OFFSET + j] = (byte)sFileName[j];
+                for (int j = 0; j < sDataTypeName.Length; j++)
+                    byFileData[dataTypeOffset + IOI_DATA_TYPE_NAME_OFFSET + j] = (byte)sDataTypeName[j];
 
                 // After the loop, the offset points at the first member record, which directly
                 // follows the last type header.
@@ -585,7 +585,6 @@ namespace BradeVel.Drivers.ROC_ETIP
                         strTypeName = m_strStandardDataTypes[i][2 + j * 2];
                     }
 
-                    sFileName = strTypeName.ToCharArray();
                     // A member whose type name is unknown writes no record and does not advance
                     // the offset, while the header still counts it, which would shift every later
                     // record.
@@ -593,7 +592,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                     {
                         int typeId = (Int32)m_TblDataTypes[strTypeName];
 
-                        BitConverter.GetBytes((ushort)typeId).CopyTo(byFileData, dataTypeOffset);
+                        BitConverter.GetBytes((ushort)typeId).CopyTo(byFileData, dataTypeOffset + IOI_SUB_ITEM_DATA_TYPE_OFFSET);
                         BitConverter.GetBytes(uDim0).CopyTo(byFileData, dataTypeOffset + IOI_SUB_ITEM_DIM0_OFFSET);
                         BitConverter.GetBytes(uDim1).CopyTo(byFileData, dataTypeOffset + IOI_SUB_ITEM_DIM1_OFFSET);
                         BitConverter.GetBytes(uDim2).CopyTo(byFileData, dataTypeOffset + IOI_SUB_ITEM_DIM2_OFFSET);
@@ -675,7 +674,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                 BitConverter.GetBytes(ch).CopyTo(IOIData, IOI_HEADER_BASE + IOI_HEADER_NAME_OFFSET + i * 2);
             }
 
-            BitConverter.GetBytes(ulIOIFileSize - 72).CopyTo(IOIData, IOI_HEADER_SIZE_OFFSET);
+            BitConverter.GetBytes(ulIOIFileSize - IOI_HEADER_ENTRY_COUNT_OFFSET).CopyTo(IOIData, IOI_HEADER_SIZE_OFFSET);
             BitConverter.GetBytes(usIOIEntryCount).CopyTo(IOIData, IOI_HEADER_ENTRY_COUNT_OFFSET);
             BitConverter.GetBytes(usDataTypeCount).CopyTo(IOIData, IOI_HEADER_DATA_COUNT_OFFSET);
             BitConverter.GetBytes(ulIOIDataTypeSize).CopyTo(IOIData, IOI_HEADER_DATA_SIZE_OFFSET);
@@ -752,19 +751,19 @@ namespace BradeVel.Drivers.ROC_ETIP
                 // gets the next running I/O number, starting at 0, so member entries are numbered
                 // in list order.
                 if (IOIEntryList[i].m_usDeviceCode == IOI_ENTRY_MAX)                
-                    BitConverter.GetBytes(IOIEntryList[i].m_usDeviceCode).CopyTo(IOIData, nDTOffset);
+                    BitConverter.GetBytes(IOIEntryList[i].m_usDeviceCode).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DEVICE_CODE_OFFSET);
                 else
                 {
-                    BitConverter.GetBytes(usIONumber++).CopyTo(IOIData, nDTOffset);
+                    BitConverter.GetBytes(usIONumber++).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DEVICE_CODE_OFFSET);
                 }
 
-                BitConverter.GetBytes(IOIEntryList[i].m_usLayer).CopyTo(IOIData, nDTOffset + 2);
-                BitConverter.GetBytes(IOIEntryList[i].m_usDataType).CopyTo(IOIData, nDTOffset + 4);
-                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension0).CopyTo(IOIData, nDTOffset + 8);
-                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension1).CopyTo(IOIData, nDTOffset + 12);
-                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension2).CopyTo(IOIData, nDTOffset + 16);
+                BitConverter.GetBytes(IOIEntryList[i].m_usLayer).CopyTo(IOIData, nDTOffset + IOI_ENTRY_LAYER_OFFSET);
+                BitConverter.GetBytes(IOIEntryList[i].m_usDataType).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DATA_TYPE_OFFSET);
+                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension0).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DIM0_OFFSET);
+                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension1).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DIM1_OFFSET);
+                BitConverter.GetBytes(IOIEntryList[i].m_ulDimension2).CopyTo(IOIData, nDTOffset + IOI_ENTRY_DIM2_OFFSET);
                 
-                BitConverter.GetBytes(usTagNameLength[i]).CopyTo(IOIData, nDTOffset + 6);
+                BitConverter.GetBytes(usTagNameLength[i]).CopyTo(IOIData, nDTOffset + IOI_ENTRY_TAG_LENGTH_OFFSET);
                 // The pointer is the running byte count of the names written so far. For example,
                 // names "AB" and "CDE" get pointers 0 and 2.
                 BitConverter.GetBytes(uByte).CopyTo(IOIData, nDTOffset + IOI_ENTRY_TAG_POINTER_OFFSET);
@@ -898,8 +897,7 @@ namespace BradeVel.Drivers.ROC_ETIP
 
             // Replace the current one.
             m_TblDataTypes[strDataType[0]] = NewDataTypeIndex;
-            m_stDataTypeList = null;
-            m_stDataTypeList = (IOIDataType[])updatedDataTypeList.Clone();
+            m_stDataTypeList = updatedDataTypeList;
             m_DataTypeCount = DataTypeCount;
 
             return true;
@@ -1006,7 +1004,7 @@ namespace BradeVel.Drivers.ROC_ETIP
                     IOIEntry[] subTagNameList = GetSubItemEntryList(stIOIEntryList[k]);
                     k++;
                     subTagNameList.CopyTo(stIOIEntryList, k);
-                    k += (int)subTagNameList.Length;
+                    k += subTagNameList.Length;
                 }
                 else
                 {
