@@ -40,7 +40,7 @@ namespace BradeVel.Drivers.MIT_AETH {
         /// <summary>
         /// Starts at 255, the one allowed value above 64.
         /// </summary>
-        private decimal decPlcNoOldVal = 255;       // 0x00～0x40   	00～64
+        private decimal decPlcNoOldVal = PLCNO_SPIN_RANGE_EXCEPT;       // 0x00～0x40   	00～64
                                                     // 0xff	        255
 
         #endregion
@@ -372,7 +372,7 @@ namespace BradeVel.Drivers.MIT_AETH {
                 }
                 // 0x00～0x40   	00～64
                 // 0xff	        255
-                if (bSave == true && (tstInput < 0 || 64 < tstInput && tstInput != 255)) {
+                if (bSave == true && (tstInput < PLCNO_SPIN_RANGE_MIN || PLCNO_SPIN_RANGE_MAX < tstInput && tstInput != PLCNO_SPIN_RANGE_EXCEPT)) {
                     // 使いまわさないと、k10設定画面と異なる数値が反映されてしまい問題！
                     udPlcNo.Text = decPlcNoOldVal.ToString();
                     this.udPlcNo.Value = decPlcNoOldVal;
@@ -394,7 +394,7 @@ namespace BradeVel.Drivers.MIT_AETH {
 
         private void txDestIpAddress_KeyPress(object sender, KeyPressEventArgs e) {
             if (e.KeyChar < '0' || e.KeyChar > '9') {           //数字以外
-                if (e.KeyChar != '.' && e.KeyChar != (char)8) { //'.'と'BS'以外
+                if (e.KeyChar != '.' && e.KeyChar != '\b') { //'.'と'BS'以外
                     e.Handled = true;                           //どれでもない
                 }
             }
@@ -409,15 +409,15 @@ namespace BradeVel.Drivers.MIT_AETH {
             uint curVal = uint.Parse(udPlcNo.Text);
 
             // 表示値が64～254で、値が増えた場合は、255にする
-            if (64 <= curVal && curVal < 255 && udPlcNo.Value > curVal) {
+            if (PLCNO_SPIN_RANGE_MAX <= curVal && curVal < PLCNO_SPIN_RANGE_EXCEPT && udPlcNo.Value > curVal) {
                 // Setting Value here raises ValueChanged again; the return keeps the downward
                 // check out of this call.
-                udPlcNo.Value = 255;
+                udPlcNo.Value = PLCNO_SPIN_RANGE_EXCEPT;
                 return;
             }
             // 表示値が65～255で、値が減った場合は、64にする
-            if (64 < curVal && curVal <= 255 && udPlcNo.Value < curVal) {
-                udPlcNo.Value = 64;
+            if (PLCNO_SPIN_RANGE_MAX < curVal && curVal <= PLCNO_SPIN_RANGE_EXCEPT && udPlcNo.Value < curVal) {
+                udPlcNo.Value = PLCNO_SPIN_RANGE_MAX;
             }
         }
 
@@ -436,7 +436,7 @@ namespace BradeVel.Drivers.MIT_AETH {
                 return base.EventLeaveSpin(sender);
             }
 
-            bool Validity = false;
+            bool Violated = false;
             Control txb = sender as Control;
 
             try {
@@ -445,15 +445,15 @@ namespace BradeVel.Drivers.MIT_AETH {
                 // violation.
                 if(val < PLCNO_SPIN_RANGE_MIN || val > PLCNO_SPIN_RANGE_MAX) {
                     if (val != PLCNO_SPIN_RANGE_EXCEPT) {
-                        Validity = true;
+                        Violated = true;
                     }
                 }
             }
             catch {
-                Validity = true;
+                Violated = true;
             }
 
-            if (Validity) {
+            if (Violated) {
                 try {
                     string Range = String.Format(
                                         GetRangeFormat(),
@@ -472,7 +472,7 @@ namespace BradeVel.Drivers.MIT_AETH {
                 }
             }
 
-            if (Validity == true) {//違反した
+            if (Violated == true) {//違反した
                 // False tells the caller the range was violated.
                 return false;
             }
