@@ -537,10 +537,10 @@ namespace BradeVel.BaseClasses.EditDriver
 		/// <param name="e">キーイベント</param>
         private void IPKeyPress(enIpControl enIP, System.Windows.Forms.KeyPressEventArgs e)
 		{
-            // Only the digits 0-9 (48-57), '.' (46) and backspace (8) get through. All other
-            // characters are swallowed.
-            if (!((48 <= e.KeyChar && e.KeyChar <= 57)
-                || e.KeyChar == 46 || e.KeyChar == 8))
+            // Only the digits 0-9, '.' and backspace get through. All other characters are
+            // swallowed.
+            if (!(('0' <= e.KeyChar && e.KeyChar <= '9')
+                || e.KeyChar == '.' || e.KeyChar == '\b'))
             { //if
                 e.Handled = true;
                 return;
@@ -549,12 +549,12 @@ namespace BradeVel.BaseClasses.EditDriver
             switch (e.KeyChar)
             { //switch
                 // The dot is never inserted. It only moves to the next field and selects its text.
-                case (char)46: //'.'
+                case '.':
                     e.Handled = true;
                     Next(enIP, true);
                     break;
 
-                case (char)8: //BS
+                case '\b': //BS
                     // Backspace with the caret at the start and nothing selected deletes the last
                     // character of the previous field and moves the caret there. In field A it
                     // just does nothing.
