@@ -23,13 +23,13 @@ namespace BradeVel.Drivers.MIT_ACPU
 			InitializeComponent();
 
 			// VCC設定のコメント部を、デザインの関係上、カスタム設定でのみ表示するように入れ替える。
-			Label lbVccComment = (Label)ControlGet("lbVccComment");
+			Control lbVccComment = ControlGet("lbVccComment");
 			// The base comment label is hidden, and this panel's own note is shown at the same
 			// position instead.
 			lbVccComment.Visible = false;
 			lbComment.Location = lbVccComment.Location;
 
-			GroupBox gp = (GroupBox)ControlGet("gpVccSet");
+			Control gp = ControlGet("gpVccSet");
 			// The group box grows by the difference in label heights, so a 40-pixel note replacing
 			// a 16-pixel one adds 24.
 			int hh = lbComment.Size.Height - lbVccComment.Size.Height;

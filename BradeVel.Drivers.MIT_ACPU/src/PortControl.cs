@@ -46,8 +46,7 @@ namespace BradeVel.Drivers.MIT_ACPU
 			// 不要項目非表示
 			//==========================================================
 			ControlEnable("rdRS422_2",	false);
-			ComboBox cbSpeed = (ComboBox)ControlGet("cbSpeed");
-			ControlEnable(cbSpeed.Name,	false);
+			ControlEnable("cbSpeed",	false);
 			ControlEnable("lbSpeed",	false);
 			ControlEnable("panel2",		false);
 			ControlEnable("lbLength",	false);
@@ -70,10 +69,9 @@ namespace BradeVel.Drivers.MIT_ACPU
 			lblAdapter.Location = lbStation.Location;
 			cmbAdapter.Location = new Point(udStation.Location.X, cmbAdapter.Location.Y - hh);
 
-			Button bnDefault = (Button)ControlGet("bnDefault");
+			Control bnDefault = ControlGet("bnDefault");
 			// Puts the default button in the bottom-right corner of this control.
-			Point pt = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
-			bnDefault.Location = pt;
+			bnDefault.Location = new Point(this.Size.Width-bnDefault.Size.Width, this.Size.Height-bnDefault.Size.Height);
 
 			//===========================================================
 			// 必要な変数の初期化
@@ -198,8 +196,7 @@ namespace BradeVel.Drivers.MIT_ACPU
 		public override VccControl NewVccControl()
 		{
 			// Supplies this driver's power-supply panel, which carries its own note.
-			VccControl vcc = new MIT_ACPU_VccControl();
-			return vcc;
+			return new MIT_ACPU_VccControl();
 		}
 		#endregion
 		#endregion
