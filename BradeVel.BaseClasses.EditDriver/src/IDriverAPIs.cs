@@ -19,7 +19,7 @@ namespace BradeVel.BaseClasses.EditDriver
         /// <summary>
         /// The caller supplies the System.Reflection.Emit ModuleBuilder used for driver creation.
         /// </summary>
-        uint CreateDriver(ModuleBuilder mode);
+        uint CreateDriver(ModuleBuilder module);
         uint ReleaseDriver();
 
         //
@@ -59,7 +59,7 @@ namespace BradeVel.BaseClasses.EditDriver
         ///////////////////////////////////////////////////////
 
         uint    StringToDeviceItem(ushort Model, string DeviceAddr, out byte[] DeviceItem, bool IsBit);
-        bool    IsSystemDeviceItem(byte[] DrviceItem);
+        bool    IsSystemDeviceItem(byte[] DeviceItem);
 
         /// <summary>
         /// Converts in the reverse direction of StringToDeviceItem, taking the same Model and

@@ -1,4 +1,3 @@
-using BradeVel.BaseClasses.EditDriver;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using BradeVel.BaseClasses.EditDriver;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,3 @@
-using BradeVel.Drivers.ROC_ETIP;
-
 namespace BradeVel.Drivers.ROC_ETIP
 {
     /// <summary>

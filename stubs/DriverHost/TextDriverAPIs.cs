@@ -114,7 +114,7 @@ namespace DriverHost
 
         public object this[string strKey, uint ulLen] { get { return null; } }
 
-        public uint CreateDriver(ModuleBuilder mode) { return ERR_NOT_SUPPORTED; }
+        public uint CreateDriver(ModuleBuilder module) { return ERR_NOT_SUPPORTED; }
         public uint ReleaseDriver() { return ERR_NOT_SUPPORTED; }
 
         public uint GetDefaultAddress(ushort Model, byte Type, out byte[] DeviceItem)
@@ -142,7 +142,7 @@ namespace DriverHost
             return ERR_NOT_SUPPORTED;
         }
 
-        public bool IsSystemDeviceItem(byte[] DrviceItem) { return false; }
+        public bool IsSystemDeviceItem(byte[] DeviceItem) { return false; }
 
         public uint DeviceItemToString(ushort Model, byte[] DeviceItem, out string DeviceAddr, bool IsBit)
         {
